@@ -1,0 +1,35 @@
+using LIBRARYMVC.Models.Entity;
+using System;
+using System.Linq;
+using System.Web;
+using System.Web.Mvc;
+using System.Web.Security;
+
+namespace LIBRARYMVC.Controllers
+{
+    [AllowAnonymous]
+    public class AdminLoginController : Controller
+    {
+        DBLIBRARYEntities db = new DBLIBRARYEntities();
+
+        // GET: AdminLogin
+        public ActionResult Login()
+        {
+            return View();
+        }
+
+        [HttpPost]
+        public ActionResult Login(TBLADMİN t)
+        {
+            var admin = db.TBLADMİN.FirstOrDefault(x => x.USER == t.USER && x.PASSWORD == t.PASSWORD);
+            if (admin!=null)
+            {
+                FormsAuthentication.SetAuthCookie(admin.USER, false);
+                Session["USER"] = admin.USER.ToString();
+                return RedirectToAction("Index", "Category");
+            }
+
+            return View();
+        }
+    }
+}

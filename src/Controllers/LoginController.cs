@@ -1,0 +1,39 @@
+using LIBRARYMVC.Models.Entity;
+using System;
+using System.Linq;
+using System.Web;
+using System.Web.Mvc;
+using System.Web.Security;
+
+namespace LIBRARYMVC.Controllers
+{
+    [AllowAnonymous]
+    public class LoginController : Controller
+    {
+        DBLIBRARYEntities db = new DBLIBRARYEntities();
+        [HttpGet]
+        public ActionResult UserLogin()
+        {
+            return View();
+        }
+        [HttpPost]
+        public ActionResult UserLogin(TBLMEMBERS m)
+        {
+            var info  = db.TBLMEMBERS.FirstOrDefault(x => x.MAIL == m.MAIL && x.PASSWORD == m.PASSWORD);
+            if (info != null)
+            {
+                FormsAuthentication.SetAuthCookie(info.MAIL, false);
+                Session["MAIL"] = info.MAIL.ToString();
+                var name = info.NAME.ToString();
+                ViewBag.AD = name;
+                return RedirectToAction("Index", "Panel");
+            }
+            else
+            {
+                ViewBag.Message = "Geçersiz e-posta veya şifre.";
+            }
+
+            return View();
+        }
+    }
+}

@@ -1,0 +1,75 @@
+using LIBRARYMVC.Models.Entity;
+using System;
+using System.Linq;
+using System.Web;
+using System.Web.Mvc;
+
+namespace LIBRARYMVC.Controllers
+{
+    public class MessagesController : Controller
+    {
+        DBLIBRARYEntities db = new DBLIBRARYEntities();
+        public ActionResult Index()
+        {
+            var usermail = Session["MAIL"].ToString();
+            var messages = db.TBLMESSAGES.Where(x => x.BUYER == usermail.ToString()).ToList();
+            return View(messages);
+        }
+
+        [HttpGet]
+        public ActionResult NewMessage()
+        {
+            return View();
+        }
+
+        [HttpPost]
+        public ActionResult NewMessage(TBLMESSAGES m)
+        {
+            if (ModelState.IsValid)
+            {
+                var userMail = Session["MAIL"];
+                m.SENDER = (string)userMail;
+                m.DATE = DateTime.Now;
+                db.TBLMESSAGES.Add(m);
+                db.SaveChanges();
+                return RedirectToAction("Index");
+            }
+            else
+            {
+                return View(m);
+            }
+        }
+
+        public ActionResult SendMessages()
+        {
+            var usermail = Session["MAIL"].ToString();
+            var messages = db.TBLMESSAGES.Where(x => x.SENDER == usermail.ToString()).ToList();
+            return View(messages);
+        }
+
+        public PartialViewResult Partial()
+        {
+            var usermail = Session["MAIL"].ToString();
+            var incomingMessage = db.TBLMESSAGES.Where(x => x.BUYER == usermail).Count();
+            ViewBag.messages = incomingMessage;
+            var outgoingMessage = db.TBLMESSAGES.Where(x => x.SENDER == usermail).Count();
+
+            ViewBag.outgoinMessage = outgoingMessage;
+
+            return PartialView();
+        }
+
+        public ActionResult MessageDetail(int id)
+        {
+            var usermail = Session["MAIL"] as string;
+            var values = db.TBLMESSAGES.Find(id);
+            if (values == null || usermail == null || (values.SENDER != usermail && values.BUYER != usermail))
+            {
+                return HttpNotFound();
+            }
+
+            ViewBag.MessageType = "sent";
+            return View(values);
+        }
+    }
+}

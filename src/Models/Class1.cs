@@ -1,0 +1,10 @@
+using System.Web;
+
+namespace LIBRARYMVC.Models
+{
+    public class Class1
+    {
+        public int Number { get; set; }
+        public string Publisher { get; set; }
+    }
+}
