@@ -44,6 +44,7 @@ namespace LIBRARYMVC.Controllers
             var veri2 = db.TBLWRITER.Where(x => x.ID == b.TBLWRITER.ID).FirstOrDefault();
             b.TBLCATEGORY = veri1;
             b.TBLWRITER = veri2;
+            b.SITUATION = true;
             db.TBLBOOK.Add(b);
             db.SaveChanges();
             return RedirectToAction("Index");
