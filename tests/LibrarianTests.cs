@@ -3,7 +3,7 @@ namespace LIBRARYMVC.Tests
     public class LibrarianTests
     {
         // Adds a category and a writer and returns their ids.
-        static async Task<(string category, string writer)> CategoryAndWriter(Site site, string name)
+        internal static async Task<(string category, string writer)> CategoryAndWriter(Site site, string name)
         {
             var categories = await site.Page("Category/CategoryAdd", "NAME", name);
             var writers = await site.Page("Writer/WriterAdd", "NAME", name, "SURNAME", "Yazar", "DETAIL", "");

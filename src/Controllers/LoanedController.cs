@@ -58,6 +58,7 @@ namespace LIBRARYMVC.Controllers
             m.TBLMEMBERS = mbr;
             m.TBLBOOK = book;
             m.TBLEMPLOYES = emp;
+            m.TRANSACTIONSTATUS = false;
 
             db.TBLMOVEMENT.Add(m);
             db.SaveChanges();
