@@ -35,5 +35,14 @@ namespace LIBRARYMVC.Tests
             await site.Send("AdminLogin/Login", "USER", user, "PASSWORD", password);
             return site;
         }
+
+        // Registers a member whose mail is name@x and password p, and signs it in.
+        public static async Task<Site> Member(string name)
+        {
+            var site = new Site();
+            await site.Send("Register/Record", "NAME", name, "SURNAME", "S", "MAIL", name + "@x", "USERNAME", name, "PASSWORD", "p", "PHONE", "1", "SCHOOL", "O");
+            await site.Send("Login/UserLogin", "MAIL", name + "@x", "PASSWORD", "p");
+            return site;
+        }
     }
 }
