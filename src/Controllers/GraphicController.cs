@@ -1,6 +1,8 @@
 using LIBRARYMVC.Models;
+using LIBRARYMVC.Models.Entity;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Web;
 using System.Web.Mvc;
 
@@ -8,6 +10,7 @@ namespace LIBRARYMVC.Controllers
 {
     public class GraphicController : Controller
     {
+        DBLIBRARYEntities db = new DBLIBRARYEntities();
         // GET: Graphic
         public ActionResult Index()
         {
@@ -19,17 +22,11 @@ namespace LIBRARYMVC.Controllers
         }
         public List<Class1> list()
         {
-            List<Class1> cs = new List<Class1>();
-            cs.Add(new Class1
+            List<Class1> cs = db.TBLBOOK.GroupBy(x => x.PUBLISHER).Select(g => new Class1
             {
-                Publisher="Güneş",
-                Number=7
-            });
-            cs.Add(new Class1
-            {
-                Publisher = "Mars",
-                Number = 8
-            });
+                Publisher = g.Key,
+                Number = g.Count()
+            }).ToList();
             return cs;
         }
     }
