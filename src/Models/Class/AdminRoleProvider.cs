@@ -16,8 +16,6 @@ namespace LIBRARYMVC.Models.Class
             }
         }
 
-        public override bool IsUserInRole(string username, string roleName) => GetRolesForUser(username).Contains(roleName);
-
         public override string ApplicationName { get; set; }
         public override void AddUsersToRoles(string[] usernames, string[] roleNames) => throw new NotImplementedException();
         public override void CreateRole(string roleName) => throw new NotImplementedException();
@@ -25,6 +23,7 @@ namespace LIBRARYMVC.Models.Class
         public override string[] FindUsersInRole(string roleName, string usernameToMatch) => throw new NotImplementedException();
         public override string[] GetAllRoles() => throw new NotImplementedException();
         public override string[] GetUsersInRole(string roleName) => throw new NotImplementedException();
+        public override bool IsUserInRole(string username, string roleName) => throw new NotImplementedException();
         public override void RemoveUsersFromRoles(string[] usernames, string[] roleNames) => throw new NotImplementedException();
         public override bool RoleExists(string roleName) => throw new NotImplementedException();
     }
