@@ -6,8 +6,8 @@ namespace LIBRARYMVC.Tests
         internal static async Task<(string category, string writer)> CategoryAndWriter(Site site, string name)
         {
             var categories = await site.Page("Category/CategoryAdd", "NAME", name);
-            var writers = await site.Page("Writer/WriterAdd", "NAME", name, "SURNAME", "Yazar", "DETAIL", "");
-            writers = await site.Page("Writer");
+            await site.Send("Writer/WriterAdd", "NAME", name, "SURNAME", "Yazar", "DETAIL", "");
+            var writers = await site.Page("Writer");
             return (Site.Id(categories, name, "CategoryGet"), Site.Id(writers, name, "WriterGet"));
         }
 
