@@ -138,6 +138,12 @@ namespace LIBRARYMVC.Tests
             var list = await site.Page("Settings/NewAdmin", "USER", user, "PASSWORD", "gizli", "AUTHORITY", "B");
             var signedIn = await new Site().Send("AdminLogin/Login", "USER", user, "PASSWORD", "gizli");
             Assert.Equal("/Category", signedIn.RequestMessage.RequestUri.AbsolutePath);
+            var edit = await site.Page("Settings/AdminEdit/" + Site.Id(list, user, "AdminEdit"));
+            var stored = Regex.Match(edit, "name=\"PASSWORD\" type=\"text\" value=\"([^\"]*)\"").Groups[1].Value;
+            Assert.NotEqual("gizli", stored);
+            await site.Send("Settings/AdminUpdate", "ID", Site.Id(list, user, "AdminEdit"), "USER", user, "PASSWORD", stored, "AUTHORITY", "B");
+            signedIn = await new Site().Send("AdminLogin/Login", "USER", user, "PASSWORD", "gizli");
+            Assert.Equal("/Category", signedIn.RequestMessage.RequestUri.AbsolutePath);
 
             await site.Send("Settings/AdminDelete/" + Site.Id(list, user, "AdminEdit"));
             var refused = await new Site().Send("AdminLogin/Login", "USER", user, "PASSWORD", "gizli");

@@ -30,13 +30,16 @@ namespace LIBRARYMVC.Tests
         }
 
         [Fact]
-        public async Task OpenLoansNeedAuthorityA()
+        public async Task LoansMembersAndAdminsNeedAuthorityA()
         {
             var user = Site.Unique("admin");
             await (await Site.Admin()).Send("Settings/NewAdmin", "USER", user, "PASSWORD", "p", "AUTHORITY", "B");
             var other = await Site.Admin(user, "p");
             Assert.Equal("/AdminLogin/Login", (await other.Send("Loaned")).RequestMessage.RequestUri.AbsolutePath);
             Assert.Equal("/Loaned", (await (await Site.Admin()).Send("Loaned")).RequestMessage.RequestUri.AbsolutePath);
+            var member = await Site.Member(Site.Unique("uye"));
+            foreach (var path in new[] { "Loaned/BookLend", "Member", "Settings" })
+                Assert.Equal("/AdminLogin/Login", (await member.Send(path)).RequestMessage.RequestUri.AbsolutePath);
         }
     }
 }

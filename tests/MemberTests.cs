@@ -28,6 +28,9 @@ namespace LIBRARYMVC.Tests
             await site.Send("Register/Record", "NAME", " " + name + " ", "SURNAME", "S", "MAIL", " " + name + "@x ", "USERNAME", name, "PASSWORD", "p", "PHONE", "1", "SCHOOL", "O");
             var signedIn = await site.Send("Login/UserLogin", "MAIL", name + "@x", "PASSWORD", "p");
             Assert.Equal("/Panel", signedIn.RequestMessage.RequestUri.AbsolutePath);
+            var admin = await Site.Admin();
+            var found = await admin.Page("Member/WriterSearch", "searchString", name);
+            Assert.DoesNotContain("value=\"p\"", await admin.Page("Member/MemberGet/" + Site.Id(found, name, "MemberGet")));
 
             Assert.Contains("Bu e-posta adresi zaten kayıtlı.", await new Site().Page("Register/Record", Fields("A", name + "@x", Site.Unique("u"))));
             Assert.Contains("Bu kullanıcı adı zaten kayıtlı.", await new Site().Page("Register/Record", Fields("A", Site.Unique("m"), name)));
@@ -56,6 +59,8 @@ namespace LIBRARYMVC.Tests
             var panel = await site.Page("Panel");
             Assert.Contains("<h2>Yeni Ad</h2>", panel);
             Assert.Contains("Okul: İTÜ", panel);
+            site.ForgetSession();
+            Assert.Contains("<h2>Yeni Ad</h2>", await site.Page("Panel"));
 
             var loggedOut = await site.Send("Panel/LogOut");
             Assert.Equal("/Login/UserLogin", loggedOut.RequestMessage.RequestUri.AbsolutePath);
@@ -77,6 +82,8 @@ namespace LIBRARYMVC.Tests
             var id = Site.Id(inbox, sender, "MessageDetail");
             Assert.Contains("Merhaba", await to.Page("Messages/MessageDetail/" + id));
             Assert.Equal(HttpStatusCode.NotFound, (await stranger.Send("Messages/MessageDetail/" + id)).StatusCode);
+            to.ForgetSession();
+            Assert.Contains(sender + "@x</td><td>" + buyer + "@x</td>", await to.Page("Messages"));
         }
     }
 }

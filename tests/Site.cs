@@ -8,12 +8,16 @@ namespace LIBRARYMVC.Tests
     public class Site
     {
         readonly HttpClient client;
+        readonly CookieContainer cookies = new CookieContainer();
 
         public Site(bool followRedirects = true)
         {
-            var handler = new HttpClientHandler { CookieContainer = new CookieContainer(), AllowAutoRedirect = followRedirects };
+            var handler = new HttpClientHandler { CookieContainer = cookies, AllowAutoRedirect = followRedirects };
             client = new HttpClient(handler) { BaseAddress = new Uri("http://127.0.0.1:8080/") };
         }
+
+        // As when the server session has run out while the sign-in cookie is still good.
+        public void ForgetSession() => cookies.GetCookies(client.BaseAddress)["ASP.NET_SessionId"].Expired = true;
 
         public static string Unique(string prefix) => prefix + Guid.NewGuid().ToString("N").Substring(0, 8);
 

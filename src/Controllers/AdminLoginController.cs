@@ -1,3 +1,4 @@
+using LIBRARYMVC.Models.Class;
 using LIBRARYMVC.Models.Entity;
 using System;
 using System.Linq;
@@ -21,7 +22,7 @@ namespace LIBRARYMVC.Controllers
         [HttpPost]
         public ActionResult Login(TBLADMİN t)
         {
-            var admin = db.TBLADMİN.FirstOrDefault(x => x.USER == t.USER && x.PASSWORD == t.PASSWORD);
+            var admin = db.TBLADMİN.Where(x => x.USER == t.USER).ToList().FirstOrDefault(x => Password.Verify(x.PASSWORD, t.PASSWORD));
             if (admin!=null)
             {
                 FormsAuthentication.SetAuthCookie(admin.USER, false);

@@ -5,11 +5,11 @@ using System.Web.Mvc;
 
 namespace LIBRARYMVC.Controllers
 {
+    [Authorize(Roles = "A")]
     public class LoanedController : Controller
     {
         DBLIBRARYEntities db = new DBLIBRARYEntities();
 
-        [Authorize(Roles = "A")]
         public ActionResult Index()
         {
             var mtl = db.TBLMOVEMENT.Where(x => x.TRANSACTIONSTATUS == false).ToList();

@@ -1,3 +1,4 @@
+using LIBRARYMVC.Models.Class;
 using LIBRARYMVC.Models.Entity;
 using System;
 using System.Linq;
@@ -19,7 +20,7 @@ namespace LIBRARYMVC.Controllers
         [HttpPost]
         public ActionResult UserLogin(TBLMEMBERS m)
         {
-            var info  = db.TBLMEMBERS.FirstOrDefault(x => x.MAIL == m.MAIL && x.PASSWORD == m.PASSWORD);
+            var info  = db.TBLMEMBERS.Where(x => x.MAIL == m.MAIL).ToList().FirstOrDefault(x => Password.Verify(x.PASSWORD, m.PASSWORD));
             if (info != null)
             {
                 FormsAuthentication.SetAuthCookie(info.MAIL, false);

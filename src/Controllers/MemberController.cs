@@ -1,3 +1,4 @@
+using LIBRARYMVC.Models.Class;
 using LIBRARYMVC.Models.Entity;
 using PagedList;
 using System;
@@ -8,6 +9,7 @@ using System.Web.Mvc;
 
 namespace LIBRARYMVC.Controllers
 {
+    [Authorize(Roles = "A")]
     public class MemberController : Controller
     {
         DBLIBRARYEntities db = new DBLIBRARYEntities();
@@ -32,6 +34,7 @@ namespace LIBRARYMVC.Controllers
                 return View("MemberAdd");
             }
             e.SITUATION = true;
+            e.PASSWORD = Password.Hash(e.PASSWORD);
             db.TBLMEMBERS.Add(e);
             db.SaveChanges();
             return View();
@@ -57,7 +60,7 @@ namespace LIBRARYMVC.Controllers
             x.NAME = e.NAME;
             x.SURNAME = e.SURNAME;
             x.MAIL = e.MAIL;
-            x.PASSWORD = e.PASSWORD;
+            x.PASSWORD = Password.Hash(e.PASSWORD, x.PASSWORD);
             x.PHONE = e.PHONE;
             x.SCHOOL = e.SCHOOL;
             x.USERNAME = e.USERNAME;

@@ -11,7 +11,7 @@ namespace LIBRARYMVC.Controllers
         DBLIBRARYEntities db = new DBLIBRARYEntities();
         public ActionResult Index()
         {
-            var usermail = Session["MAIL"].ToString();
+            var usermail = User.Identity.Name;
             var messages = db.TBLMESSAGES.Where(x => x.BUYER == usermail.ToString()).ToList();
             return View(messages);
         }
@@ -27,7 +27,7 @@ namespace LIBRARYMVC.Controllers
         {
             if (ModelState.IsValid)
             {
-                var userMail = Session["MAIL"];
+                var userMail = User.Identity.Name;
                 m.SENDER = (string)userMail;
                 m.DATE = DateTime.Now;
                 db.TBLMESSAGES.Add(m);
@@ -42,14 +42,14 @@ namespace LIBRARYMVC.Controllers
 
         public ActionResult SendMessages()
         {
-            var usermail = Session["MAIL"].ToString();
+            var usermail = User.Identity.Name;
             var messages = db.TBLMESSAGES.Where(x => x.SENDER == usermail.ToString()).ToList();
             return View(messages);
         }
 
         public PartialViewResult Partial()
         {
-            var usermail = Session["MAIL"].ToString();
+            var usermail = User.Identity.Name;
             var incomingMessage = db.TBLMESSAGES.Where(x => x.BUYER == usermail).Count();
             ViewBag.messages = incomingMessage;
             var outgoingMessage = db.TBLMESSAGES.Where(x => x.SENDER == usermail).Count();
@@ -61,7 +61,7 @@ namespace LIBRARYMVC.Controllers
 
         public ActionResult MessageDetail(int id)
         {
-            var usermail = Session["MAIL"] as string;
+            var usermail = User.Identity.Name;
             var values = db.TBLMESSAGES.Find(id);
             if (values == null || usermail == null || (values.SENDER != usermail && values.BUYER != usermail))
             {

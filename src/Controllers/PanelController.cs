@@ -1,3 +1,4 @@
+using LIBRARYMVC.Models.Class;
 using LIBRARYMVC.Models.Entity;
 using System;
 using System.Linq;
@@ -18,7 +19,7 @@ namespace LIBRARYMVC.Controllers
             var degerler = db.TBLANNOUNCEMENT.ToList();
 
             //HESAP ADI 
-            string userMail = (string)Session["MAIL"];
+            string userMail = User.Identity.Name;
             var degerlerrr = db.TBLMEMBERS
                 .Where(x => x.MAIL == userMail)
                 .Select(z => (string)(z.NAME + " " + z.SURNAME))
@@ -82,10 +83,10 @@ namespace LIBRARYMVC.Controllers
         [HttpPost]
         public ActionResult Index(TBLMEMBERS m)
         {
-            string userMail = (string)Session["MAIL"];
+            string userMail = User.Identity.Name;
             var d = db.TBLMEMBERS.FirstOrDefault(x => x.MAIL == userMail);
 
-            d.PASSWORD = m.PASSWORD;
+            d.PASSWORD = Password.Hash(m.PASSWORD);
             d.NAME = m.NAME;
             d.SURNAME = m.SURNAME;
             d.SCHOOL = m.SCHOOL;
@@ -98,7 +99,7 @@ namespace LIBRARYMVC.Controllers
 
         public ActionResult MyBooks(TBLBOOK b)
         {
-            string userMail = (string)Session["MAIL"];
+            string userMail = User.Identity.Name;
             var degerlerrr = db.TBLMEMBERS.Where(x => x.MAIL == userMail.ToString()).Select(x => x.ID).FirstOrDefault();
             var d = db.TBLMOVEMENT.Where(x => x.MEMBER == degerlerrr).ToList();
 
@@ -129,7 +130,7 @@ namespace LIBRARYMVC.Controllers
 
         public PartialViewResult Partial2()
         {
-            string username = (string)Session["MAIL"];
+            string username = User.Identity.Name;
             int id = db.TBLMEMBERS
                        .Where(x => x.MAIL == username)
                        .Select(x => x.ID)

@@ -1,3 +1,4 @@
+using LIBRARYMVC.Models.Class;
 using LIBRARYMVC.Models.Entity;
 using System;
 using System.Linq;
@@ -20,6 +21,8 @@ namespace LIBRARYMVC.Controllers
         [HttpPost]
         public ActionResult Record(TBLMEMBERS m)
         {
+            m.MAIL = m.MAIL?.Trim();
+            m.USERNAME = m.USERNAME?.Trim();
             var existingMailMember = db.TBLMEMBERS.FirstOrDefault(x => x.MAIL == m.MAIL);
             var existingUserMember = db.TBLMEMBERS.FirstOrDefault(x => x.USERNAME == m.USERNAME);
 
@@ -39,13 +42,12 @@ namespace LIBRARYMVC.Controllers
                 return View("Record");
             }
 
-            m.MAIL = m.MAIL.Trim();
-            m.USERNAME = m.USERNAME.Trim();
             m.NAME = m.NAME.Trim();
             m.SURNAME = m.SURNAME.Trim();
             m.SCHOOL = m.SCHOOL.Trim();
             m.PHONE = m.PHONE.Trim();
             m.SITUATION = true;
+            m.PASSWORD = Password.Hash(m.PASSWORD);
 
             db.TBLMEMBERS.Add(m);
             db.SaveChanges();

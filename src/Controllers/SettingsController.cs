@@ -1,3 +1,4 @@
+using LIBRARYMVC.Models.Class;
 using LIBRARYMVC.Models.Entity;
 using System;
 using System.Collections.Generic;
@@ -7,6 +8,7 @@ using System.Web.Mvc;
 
 namespace LIBRARYMVC.Controllers
 {
+    [Authorize(Roles = "A")]
     public class SettingsController : Controller
     {
         DBLIBRARYEntities db = new DBLIBRARYEntities();
@@ -26,6 +28,7 @@ namespace LIBRARYMVC.Controllers
         [HttpPost]
         public ActionResult NewAdmin(TBLADMİN t)
         {
+            t.PASSWORD = Password.Hash(t.PASSWORD);
             db.TBLADMİN.Add(t);
             db.SaveChanges();
             return RedirectToAction("Index");
@@ -50,7 +53,7 @@ namespace LIBRARYMVC.Controllers
         {
             var admin = db.TBLADMİN.Find(t.ID);
             admin.USER = t.USER;
-            admin.PASSWORD = t.PASSWORD;
+            admin.PASSWORD = Password.Hash(t.PASSWORD, admin.PASSWORD);
             admin.AUTHORITY = t.AUTHORITY;
             db.SaveChanges();
             return RedirectToAction("Index");
