@@ -20,14 +20,13 @@ namespace LIBRARYMVC.Controllers
         {
             return Json(list());
         }
-        public List<Class1> list()
+        public List<PublisherCount> list()
         {
-            List<Class1> cs = db.TBLBOOK.GroupBy(x => x.PUBLISHER).Select(g => new Class1
+            return db.TBLBOOK.GroupBy(x => x.PUBLISHER).Select(g => new PublisherCount
             {
                 Publisher = g.Key,
                 Number = g.Count()
             }).ToList();
-            return cs;
         }
     }
 }

@@ -15,9 +15,9 @@ namespace LIBRARYMVC.Controllers
         [HttpGet]
         public ActionResult Index()
         {
-            Class1 c = new Class1();
-            c.value1 = db.TBLBOOK.ToList();
-            c.value2 = db.TBLCOMMENT.ToList();
+            ShowCaseModel c = new ShowCaseModel();
+            c.Books = db.TBLBOOK.ToList();
+            c.Comments = db.TBLCOMMENT.ToList();
             return View(c);
         }
 

@@ -2,7 +2,7 @@ using System.Web;
 
 namespace LIBRARYMVC.Models
 {
-    public class Class1
+    public class PublisherCount
     {
         public int Number { get; set; }
         public string Publisher { get; set; }
