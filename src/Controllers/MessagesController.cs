@@ -12,7 +12,7 @@ namespace LIBRARYMVC.Controllers
         public ActionResult Index()
         {
             var usermail = User.Identity.Name;
-            var messages = db.TBLMESSAGES.Where(x => x.BUYER == usermail.ToString()).ToList();
+            var messages = db.TBLMESSAGES.Where(x => x.BUYER == usermail).ToList();
             return View(messages);
         }
 
@@ -28,7 +28,7 @@ namespace LIBRARYMVC.Controllers
             if (ModelState.IsValid)
             {
                 var userMail = User.Identity.Name;
-                m.SENDER = (string)userMail;
+                m.SENDER = userMail;
                 m.DATE = DateTime.Now;
                 db.TBLMESSAGES.Add(m);
                 db.SaveChanges();
@@ -43,7 +43,7 @@ namespace LIBRARYMVC.Controllers
         public ActionResult SendMessages()
         {
             var usermail = User.Identity.Name;
-            var messages = db.TBLMESSAGES.Where(x => x.SENDER == usermail.ToString()).ToList();
+            var messages = db.TBLMESSAGES.Where(x => x.SENDER == usermail).ToList();
             return View(messages);
         }
 

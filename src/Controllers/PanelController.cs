@@ -16,68 +16,68 @@ namespace LIBRARYMVC.Controllers
         public ActionResult Index()
         {
             //DUYURU SAYFASI 
-            var degerler = db.TBLANNOUNCEMENT.ToList();
+            var announcements = db.TBLANNOUNCEMENT.ToList();
 
             //HESAP ADI 
             string userMail = User.Identity.Name;
-            var degerlerrr = db.TBLMEMBERS
+            var fullName = db.TBLMEMBERS
                 .Where(x => x.MAIL == userMail)
-                .Select(z => (string)(z.NAME + " " + z.SURNAME))
+                .Select(z => z.NAME + " " + z.SURNAME)
                 .FirstOrDefault();
-            ViewBag.Username = degerlerrr;
+            ViewBag.FullName = fullName;
 
             //FOTOĞRAĞ 
-            var degerlerrr2 = db.TBLMEMBERS
+            var photo = db.TBLMEMBERS
                 .Where(x => x.MAIL == userMail)
-                .Select(z => (string)z.PHOTO)
+                .Select(z => z.PHOTO)
                 .FirstOrDefault();
-            ViewBag.Username2 = degerlerrr2;
+            ViewBag.Photo = photo;
 
             //KULLANICI ADI 
-            var degerlerrr3 = db.TBLMEMBERS
+            var username = db.TBLMEMBERS
                 .Where(x => x.MAIL == userMail)
-                .Select(z => (string)z.USERNAME)
+                .Select(z => z.USERNAME)
                 .FirstOrDefault();
-            ViewBag.Username3 = degerlerrr3;
+            ViewBag.Username = username;
 
             //OKUL 
-            var degerlerrr4 = db.TBLMEMBERS
+            var school = db.TBLMEMBERS
                 .Where(x => x.MAIL == userMail)
-                .Select(z => (string)z.SCHOOL)
+                .Select(z => z.SCHOOL)
                 .FirstOrDefault();
-            ViewBag.Username4 = degerlerrr4;
+            ViewBag.School = school;
 
             //TELEFON 
-            var degerlerrr5 = db.TBLMEMBERS
+            var phone = db.TBLMEMBERS
                 .Where(x => x.MAIL == userMail)
-                .Select(z => (string)z.PHONE)
+                .Select(z => z.PHONE)
                 .FirstOrDefault();
-            ViewBag.Username5 = degerlerrr5;
+            ViewBag.Phone = phone;
 
             //E-MAİL 
-            var degerlerrr6 = db.TBLMEMBERS
+            var mail = db.TBLMEMBERS
                 .Where(x => x.MAIL == userMail)
-                .Select(z => (string)z.MAIL)
+                .Select(z => z.MAIL)
                 .FirstOrDefault();
-            ViewBag.Username6 = degerlerrr6;
+            ViewBag.Mail = mail;
 
             //KİTAP SAYISI 
-            int userıd = db.TBLMEMBERS
+            int userId = db.TBLMEMBERS
                 .Where(x => x.MAIL == userMail)
-                .Select(z => (int)z.ID)
+                .Select(z => z.ID)
                 .FirstOrDefault();
-            var degerlerrr7 = db.TBLMOVEMENT.Where(x => x.MEMBER == userıd).Count();
-            ViewBag.v7 = degerlerrr7;
+            var bookCount = db.TBLMOVEMENT.Where(x => x.MEMBER == userId).Count();
+            ViewBag.BookCount = bookCount;
 
             //MESAJ SAYISI 
-            var degerlerrr8 = db.TBLMESSAGES.Where(x => x.BUYER == userMail).Count();
-            ViewBag.v8 = degerlerrr8;
+            var messageCount = db.TBLMESSAGES.Where(x => x.BUYER == userMail).Count();
+            ViewBag.MessageCount = messageCount;
 
             //GENEL MESAJ SAYISI 
-            var degerlerrr9 = db.TBLMESSAGES.Count();
-            ViewBag.v9 = degerlerrr9;
+            var allMessageCount = db.TBLMESSAGES.Count();
+            ViewBag.AllMessageCount = allMessageCount;
 
-            return View(degerler);
+            return View(announcements);
         }
 
         [HttpPost]
@@ -100,8 +100,8 @@ namespace LIBRARYMVC.Controllers
         public ActionResult MyBooks(TBLBOOK b)
         {
             string userMail = User.Identity.Name;
-            var degerlerrr = db.TBLMEMBERS.Where(x => x.MAIL == userMail.ToString()).Select(x => x.ID).FirstOrDefault();
-            var d = db.TBLMOVEMENT.Where(x => x.MEMBER == degerlerrr).ToList();
+            var memberId = db.TBLMEMBERS.Where(x => x.MAIL == userMail).Select(x => x.ID).FirstOrDefault();
+            var d = db.TBLMOVEMENT.Where(x => x.MEMBER == memberId).ToList();
 
             return View(d);
         }
