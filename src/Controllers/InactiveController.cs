@@ -10,19 +10,18 @@ namespace LIBRARYMVC.Controllers
 
         public ActionResult Index()
         {
-            var board = db.TBLCATEGORY.Where(x => x.SITUATION == false).ToList();
-            var bk = db.TBLBOOK.Where(x => x.SITUATION == false).ToList();
-            var resp = db.TBLEMPLOYES.Where(x => x.SITUATION == false).ToList();
-            var id = db.TBLMEMBERS.Where(x => x.SITUATION == false).ToList();
-            var d = db.TBLCATEGORY.Where(x => x.SITUATION == false).ToList();
-            var f = db.TBLWRITER.Where(x => x.SITUATION == false).ToList();
-            var j = db.TBLANNOUNCEMENT.Where(x => x.SITUATION == false).ToList();
-            ViewBag.Categories = d;
-            ViewBag.Books = bk;
-            ViewBag.Employees = resp;
-            ViewBag.Members = id;
-            ViewBag.Writers = f;
-            ViewBag.Announcement1 = j;
+            var books = db.TBLBOOK.Where(x => x.SITUATION == false).ToList();
+            var employees = db.TBLEMPLOYES.Where(x => x.SITUATION == false).ToList();
+            var members = db.TBLMEMBERS.Where(x => x.SITUATION == false).ToList();
+            var categories = db.TBLCATEGORY.Where(x => x.SITUATION == false).ToList();
+            var writers = db.TBLWRITER.Where(x => x.SITUATION == false).ToList();
+            var announcements = db.TBLANNOUNCEMENT.Where(x => x.SITUATION == false).ToList();
+            ViewBag.Categories = categories;
+            ViewBag.Books = books;
+            ViewBag.Employees = employees;
+            ViewBag.Members = members;
+            ViewBag.Writers = writers;
+            ViewBag.Announcements = announcements;
 
             return View();
         }
