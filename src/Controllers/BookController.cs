@@ -14,8 +14,8 @@ namespace LIBRARYMVC.Controllers
 
         public ActionResult Index()
         {
-            var turler = db.TBLBOOK.Where(x => x.SITUATION == true).ToList();
-            return View(turler);
+            var books = db.TBLBOOK.Where(x => x.SITUATION == true).ToList();
+            return View(books);
         }
         [HttpGet]
         public ActionResult BookAdd()
@@ -33,8 +33,8 @@ namespace LIBRARYMVC.Controllers
                                                   Value = i.ID.ToString()
                                               }).ToList();
 
-            ViewBag.value1 = selectkat;
-            ViewBag.vle = selectyzr;
+            ViewBag.Categories = selectkat;
+            ViewBag.Writers = selectyzr;
             return View();
         }
         [HttpPost]
@@ -71,8 +71,8 @@ namespace LIBRARYMVC.Controllers
                                                   Text = i.NAME + " " + i.SURNAME,
                                                   Value = i.ID.ToString()
                                               }).ToList();
-            ViewBag.value1 = selectkat;
-            ViewBag.vle = selectyzr;
+            ViewBag.Categories = selectkat;
+            ViewBag.Writers = selectyzr;
             return View("BookGet", book);
         }
         public ActionResult BookUpdate(TBLBOOK b)

@@ -41,9 +41,9 @@ namespace LIBRARYMVC.Controllers
                                 Value = x.ID.ToString()
                             }).ToList();
 
-            ViewBag.value1 = members;
-            ViewBag.value2 = book;
-            ViewBag.value3 = employee;
+            ViewBag.Members = members;
+            ViewBag.Books = book;
+            ViewBag.Employees = employee;
             
             return View();
         }
@@ -72,7 +72,7 @@ namespace LIBRARYMVC.Controllers
             DateTime d1 = DateTime.Parse(mvn.RETURNNDATE.ToString());
             DateTime d2 = Convert.ToDateTime(DateTime.Now.ToShortDateString());
             TimeSpan d3 = d2 - d1;
-            ViewBag.dgr = d3.TotalDays;
+            ViewBag.LateDays = d3.TotalDays;
 
             return View("GetRefund", mvn);
         }

@@ -25,8 +25,7 @@ namespace LIBRARYMVC.Controllers
             {
                 FormsAuthentication.SetAuthCookie(info.MAIL, false);
                 Session["MAIL"] = info.MAIL.ToString();
-                var name = info.NAME.ToString();
-                ViewBag.AD = name;
+                ViewBag.AD = info.NAME.ToString();
                 return RedirectToAction("Index", "Panel");
             }
             else

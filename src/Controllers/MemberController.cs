@@ -71,7 +71,7 @@ namespace LIBRARYMVC.Controllers
 
         public ActionResult BookHistory(int id) 
         {
-            var values = db.TBLMOVEMENT.Where(X => X.MEMBER == id).ToList();
+            var values = db.TBLMOVEMENT.Where(x => x.MEMBER == id).ToList();
             var name = db.TBLMEMBERS.Where(x => x.ID == id).Select(x => x.NAME + " " + x.SURNAME).FirstOrDefault();
             ViewBag.membername = name;    
             return View(values);
@@ -79,8 +79,8 @@ namespace LIBRARYMVC.Controllers
 
         public ActionResult WriterSearch(string searchString)
         {
-            var writers = db.TBLMEMBERS.Where(x => x.NAME.Contains(searchString)).ToList();
-            return View("Index", writers);
+            var members = db.TBLMEMBERS.Where(x => x.NAME.Contains(searchString)).ToList();
+            return View("Index", members);
         }
     }
 }

@@ -54,7 +54,7 @@ namespace LIBRARYMVC.Controllers
             ViewBag.messages = incomingMessage;
             var outgoingMessage = db.TBLMESSAGES.Where(x => x.SENDER == usermail).Count();
 
-            ViewBag.outgoinMessage = outgoingMessage;
+            ViewBag.outgoingMessage = outgoingMessage;
 
             return PartialView();
         }

@@ -60,7 +60,7 @@ namespace LIBRARYMVC.Controllers
         {
             var writerbook = db.TBLBOOK.Where(x=> x.WRITER==id).ToList();
             var writername = db.TBLWRITER.Where(x => x.ID == id).Select(x => x.NAME + " " + x.SURNAME ).FirstOrDefault();
-            ViewBag.wrt1 = writername;
+            ViewBag.WriterName = writername;
             return View(writerbook);
         }
 
